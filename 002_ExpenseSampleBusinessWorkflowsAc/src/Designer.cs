@@ -1,0 +1,42 @@
+using System.Workflow.Runtime;
+using System.Workflow.Activities;
+using System.Workflow.Activities.Rules;
+using System.Workflow.ComponentModel;
+using System.Workflow.ComponentModel.Design;
+using System.Drawing;
+
+namespace ExpenseSample.Business.Workflows.Activities
+{
+    #region CustomActivityDesignerTheme Class
+
+    /// <summary>
+    /// The start and end colours are both opaque white, so the background shows no gradient. Text
+    /// and border are opaque black.
+    /// </summary>
+    public class CustomActivityDesignerTheme : ActivityDesignerTheme
+    {
+        public CustomActivityDesignerTheme(WorkflowTheme theme)
+            : base(theme)
+        {
+            this.BackColorStart = Color.FromArgb(255, 255, 255, 255);
+            this.BackColorEnd = Color.FromArgb(255, 255, 255, 255);
+            this.ForeColor = Color.FromArgb(255, 0, 0, 0);
+            this.BorderColor = Color.FromArgb(255, 0, 0, 0);
+        }
+    }
+
+    #endregion
+
+    #region CustomActivityDesigner Class
+    
+    /// <summary>
+    /// Every activity step points its Designer attribute here, so changing this theme changes how
+    /// all of them are drawn.
+    /// </summary>
+    [ActivityDesignerThemeAttribute(typeof(CustomActivityDesignerTheme))]
+    public class CustomActivityDesigner : ActivityDesigner
+    {
+    }
+    
+    #endregion
+}
