@@ -244,7 +244,7 @@ namespace System.Workflow.Runtime
             {
                 while (e.WaitForIdle && !_idle && !_ended)
                     Monitor.Wait(_sync);
-                HandleExternalEventActivity receiver = _idle && _receiver == null
+                HandleExternalEventActivity receiver = _idle
                     ? _waitingFor.FirstOrDefault(h => h.InterfaceType == interfaceType && h.EventName == eventName)
                     : null;
                 if (receiver == null)
@@ -252,6 +252,7 @@ namespace System.Workflow.Runtime
                         + "\" for instance id \"" + _instanceId + "\" cannot be delivered.");
                 _receiver = receiver;
                 _received = e;
+                _idle = false;
                 Monitor.PulseAll(_sync);
             }
         }
