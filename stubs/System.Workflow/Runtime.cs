@@ -18,15 +18,12 @@ namespace System.Workflow.Runtime
         private readonly Dictionary<Guid, WorkflowInstance> _instances = new Dictionary<Guid, WorkflowInstance>();
 
         /// <summary>
-        /// Reads the named configuration section and adds the services it lists.
+        /// Reads the named configuration section, which must be present.
         /// </summary>
         public WorkflowRuntime(string configSectionName)
         {
-            WorkflowRuntimeSection section = ConfigurationManager.GetSection(configSectionName) as WorkflowRuntimeSection;
-            if (section == null)
+            if (!(ConfigurationManager.GetSection(configSectionName) is WorkflowRuntimeSection))
                 throw new ArgumentException("No workflow runtime section named '" + configSectionName + "' is configured.");
-            foreach (WorkflowRuntimeServiceElement element in section.Services)
-                AddService(Activator.CreateInstance(Type.GetType(element.Type, true)));
         }
 
         public event EventHandler<WorkflowCompletedEventArgs> WorkflowCompleted;
@@ -201,27 +198,23 @@ namespace System.Workflow.Runtime
                 _receiver = null;
                 _idle = true;
                 Monitor.PulseAll(_sync);
+                int delay = -1;
+                for (int i = 0; i < triggers.Length; i++)
+                    if (triggers[i] is DelayActivity && (delay < 0 || Duration(triggers[i]) < Duration(triggers[delay])))
+                        delay = i;
                 try
                 {
                     while (_receiver == null)
                     {
-                        int next = -1;
-                        TimeSpan remaining = TimeSpan.MaxValue;
-                        for (int i = 0; i < triggers.Length; i++)
+                        if (delay < 0)
                         {
-                            DelayActivity delay = triggers[i] as DelayActivity;
-                            if (delay != null && start + delay.TimeoutDuration - DateTime.UtcNow < remaining)
-                            {
-                                next = i;
-                                remaining = start + delay.TimeoutDuration - DateTime.UtcNow;
-                            }
-                        }
-                        if (next < 0)
                             Monitor.Wait(_sync);
-                        else if (remaining <= TimeSpan.Zero)
-                            return next;
-                        else
-                            Monitor.Wait(_sync, remaining);
+                            continue;
+                        }
+                        TimeSpan remaining = start + Duration(triggers[delay]) - DateTime.UtcNow;
+                        if (remaining <= TimeSpan.Zero)
+                            return delay;
+                        Monitor.Wait(_sync, remaining);
                     }
                     _receiver.Receive(_received);
                     return Array.IndexOf(triggers, _receiver);
@@ -232,6 +225,11 @@ namespace System.Workflow.Runtime
                     _waitingFor = new HandleExternalEventActivity[0];
                 }
             }
+        }
+
+        private static TimeSpan Duration(Activity delay)
+        {
+            return ((DelayActivity)delay).TimeoutDuration;
         }
 
         /// <summary>
@@ -349,12 +347,6 @@ namespace System.Workflow.Runtime.Configuration
         public string Name
         {
             get { return (string)this["Name"]; }
-        }
-
-        [ConfigurationProperty("Services")]
-        public WorkflowRuntimeServiceElementCollection Services
-        {
-            get { return (WorkflowRuntimeServiceElementCollection)this["Services"]; }
         }
     }
 
