@@ -29,8 +29,6 @@ namespace System.Workflow.Runtime
         public event EventHandler<WorkflowCompletedEventArgs> WorkflowCompleted;
         public event EventHandler<WorkflowTerminatedEventArgs> WorkflowTerminated;
 
-        public bool IsStarted { get; private set; }
-
         public void AddService(object service)
         {
             lock (_services)
@@ -51,14 +49,14 @@ namespace System.Workflow.Runtime
             return (T)GetService(typeof(T));
         }
 
+        /// <summary>Nothing to start: each instance runs on its own thread once started.</summary>
         public void StartRuntime()
         {
-            IsStarted = true;
         }
 
+        /// <summary>Nothing to stop: instances live in memory until they end or the process does.</summary>
         public void StopRuntime()
         {
-            IsStarted = false;
         }
 
         public void Dispose()
@@ -71,7 +69,6 @@ namespace System.Workflow.Runtime
         /// </summary>
         public WorkflowInstance CreateWorkflow(Type workflowType, Dictionary<string, object> namedArgumentValues, Guid instanceId)
         {
-            StartRuntime();
             Activity root = (Activity)Activator.CreateInstance(workflowType);
             if (namedArgumentValues != null)
                 foreach (KeyValuePair<string, object> argument in namedArgumentValues)

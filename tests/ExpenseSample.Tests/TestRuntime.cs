@@ -58,12 +58,6 @@ namespace ExpenseSample.Tests
             }
         }
 
-        public bool HasEnded(Guid instanceId)
-        {
-            lock (ended)
-                return ended.ContainsKey(instanceId);
-        }
-
         private void End(Guid instanceId, Exception exception)
         {
             lock (ended)
