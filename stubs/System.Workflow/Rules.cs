@@ -52,8 +52,9 @@ namespace System.Workflow.Activities.Rules
                 XElement rules = Load(owner.GetType());
                 if (rules == null)
                     continue;
-                XElement found = Child(rules, section) == null ? null
-                    : Child(rules, section).Elements().FirstOrDefault(e => (string)e.Attribute("Name") == name);
+                XElement definitions = Child(rules, section);
+                XElement found = definitions == null ? null
+                    : definitions.Elements().FirstOrDefault(e => (string)e.Attribute("Name") == name);
                 if (found == null)
                     throw new InvalidOperationException(owner.GetType().FullName + ".rules has no '" + name + "'.");
                 return found;

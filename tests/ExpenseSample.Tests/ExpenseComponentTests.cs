@@ -35,7 +35,7 @@ namespace ExpenseSample.Tests
             return review;
         }
 
-        private static string[] LogOf(Guid expenseID)
+        public static string[] LogOf(Guid expenseID)
         {
             return new ExpenseLogDataAccess().SelectByExpenseID(expenseID).Select(l => l.Status.ToString()).ToArray();
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Workflow.Activities;
 using ExpenseSample.Business.Entities;
 using ExpenseSample.Business.Workflows;
@@ -49,11 +48,6 @@ namespace ExpenseSample.Tests
             return Step(() => Local.RaiseExpenseSubmittedEvent(expense));
         }
 
-        private static string[] LogOf(Expense expense)
-        {
-            return new ExpenseLogDataAccess().SelectByExpenseID(expense.ExpenseID).Select(l => l.Status.ToString()).ToArray();
-        }
-
         private void AssertEnded(Expense expense)
         {
             runtime.WaitForEnd(expense.ExpenseID, TimeSpan.FromSeconds(20));
@@ -70,7 +64,7 @@ namespace ExpenseSample.Tests
 
             Step(() => Local.RaiseExpenseCancelledEvent(expense));
             AssertEnded(expense);
-            Assert.Equal(new[] { "Submitted", "Cancelled" }, LogOf(expense));
+            Assert.Equal(new[] { "Submitted", "Cancelled" }, ExpenseComponentTests.LogOf(expense.ExpenseID));
         }
 
         [Theory]
@@ -85,7 +79,7 @@ namespace ExpenseSample.Tests
 
             Step(() => Local.RaiseExpenseDisbursedEvent(expense, ExpenseComponentTests.NewReview("Finance", true)));
             AssertEnded(expense);
-            Assert.Equal(new[] { "Submitted", "Approved", "Disbursed" }, LogOf(expense));
+            Assert.Equal(new[] { "Submitted", "Approved", "Disbursed" }, ExpenseComponentTests.LogOf(expense.ExpenseID));
             Assert.Equal(2, new ExpenseReviewDataAccess().SelectByExpenseID(expense.ExpenseID).Count);
         }
 
@@ -102,7 +96,7 @@ namespace ExpenseSample.Tests
             expense = Step(() => Local.RaiseExpenseApprovedEvent(expense, ExpenseComponentTests.NewReview("Director", true)));
             Assert.Equal(ExpenseStatus.Approved, expense.Status);
             Assert.Equal("Finance", new ExpenseDataAccess().SelectByID(expense.ExpenseID).AssignedTo);
-            Assert.Equal(new[] { "Submitted", "Reviewed", "Approved" }, LogOf(expense));
+            Assert.Equal(new[] { "Submitted", "Reviewed", "Approved" }, ExpenseComponentTests.LogOf(expense.ExpenseID));
         }
 
         [Theory]
@@ -115,7 +109,7 @@ namespace ExpenseSample.Tests
 
             Assert.Equal(ExpenseStatus.Rejected, expense.Status);
             AssertEnded(expense);
-            Assert.Equal(new[] { "Submitted", "Rejected" }, LogOf(expense));
+            Assert.Equal(new[] { "Submitted", "Rejected" }, ExpenseComponentTests.LogOf(expense.ExpenseID));
         }
 
         [Theory]
@@ -128,7 +122,7 @@ namespace ExpenseSample.Tests
             Assert.Throws<EventDeliveryFailedException>(() => Local.RaiseExpenseSubmittedEvent(expense));
             if (workflow == typeof(ExpenseStateMachine))
                 Assert.Throws<EventDeliveryFailedException>(() => Local.RaiseExpenseDisbursedEvent(expense, ExpenseComponentTests.NewReview("Finance", true)));
-            Assert.Equal(new[] { "Submitted" }, LogOf(expense));
+            Assert.Equal(new[] { "Submitted" }, ExpenseComponentTests.LogOf(expense.ExpenseID));
 
             Step(() => Local.RaiseExpenseCancelledEvent(expense));
             AssertEnded(expense);
@@ -154,7 +148,7 @@ namespace ExpenseSample.Tests
                 runtime.WaitForEnd(expense.ExpenseID, TimeSpan.FromSeconds(60));
                 Assert.Equal(ExpenseStatus.Expired, new ExpenseDataAccess().SelectByID(expense.ExpenseID).Status);
                 Assert.Null(new ExpenseDataAccess().SelectByID(expense.ExpenseID).AssignedTo);
-                Assert.Equal(new[] { "Submitted", "Escalated", "Expired" }, LogOf(expense));
+                Assert.Equal(new[] { "Submitted", "Escalated", "Expired" }, ExpenseComponentTests.LogOf(expense.ExpenseID));
             }
         }
     }
