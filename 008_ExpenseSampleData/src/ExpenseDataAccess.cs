@@ -61,8 +61,8 @@ namespace ExpenseSample.Data
                 db.AddInParameter(cmd, "@IsCompleted", DbType.Boolean, false);
                 db.AddInParameter(cmd, "@LastModified", DbType.DateTime, expense.LastModified);
 
-                // Any insert error, duplicate keys included, is only written to debug output, and
-                // the caller is not told that nothing was saved.
+                // Any insert error, duplicate keys included, is written to debug output and passed
+                // on, so the caller is told that nothing was saved.
                 try
                 {
                     db.ExecuteNonQuery(cmd);
@@ -70,6 +70,7 @@ namespace ExpenseSample.Data
                 catch (Exception ex)
                 {
                     System.Diagnostics.Debug.WriteLine(ex.Message);
+                    throw;
                 }
             }
         }

@@ -38,6 +38,11 @@ namespace ExpenseSample.Tests
                 FaultException refusal = Assert.ThrowsAny<FaultException>(() => client.CancelExpense(expense));
                 Assert.Contains(expense.ExpenseID.ToString(), refusal.Message);
 
+                // A stored claim can't be submitted again.
+                Assert.ThrowsAny<FaultException>(() => client.SubmitExpense(expense));
+                Assert.Equal(ExpenseStatus.Disbursed, client.GetExpense(expense.ExpenseID).Status);
+                Assert.Equal(4, client.GetExpenseLogs(expense.ExpenseID).Count);
+
                 client.PurgeExpenses();
                 Assert.Empty(client.GetExpensesByStatus(new ExpenseStatus[0]));
             }
