@@ -528,17 +528,16 @@ namespace ExpenseSample.Business.Workflows.Services
 
         #region IPendingWork methods
         /// <summary>
-        /// This method is called during WF persistence. It reports every operation that
-        /// has requested a rollback.
+        /// This method is called during WF persistence. It reports the first operation that
+        /// has requested a rollback, and fails the persistence with it.
         /// </summary>
         /// <param name="transaction"></param>
         /// <param name="items"></param>
         public void Commit(Transaction transaction, ICollection items)
         {
             // Each item was added by RollBackWFPersistence, so the cast to Request holds for every
-            // item this service queues. Throwing for a rollback request is caught here and only
-            // logged, so Commit itself never throws and the loop reports every queued request, not
-            // just the first.
+            // item this service queues. The first rollback request is logged and thrown on, so the
+            // persistence transaction fails instead of committing.
             foreach (Request request in items)
             {
                 try
@@ -549,6 +548,7 @@ namespace ExpenseSample.Business.Workflows.Services
                 catch (Exception ex)
                 {
                     DisplayError(ex);
+                    throw;
                 }
             }
         }

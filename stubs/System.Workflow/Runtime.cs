@@ -156,12 +156,12 @@ namespace System.Workflow.Runtime
             try
             {
                 _root.Run(this);
+                _workBatch.Commit();
             }
             catch (Exception e)
             {
                 exception = e;
             }
-            _workBatch.Commit();
             lock (_sync)
             {
                 _ended = true;
@@ -297,7 +297,8 @@ namespace System.Workflow.Runtime
     }
 
     /// <summary>
-    /// Work added by a running instance; committed when the instance next goes idle or ends.
+    /// Work added by a running instance; committed when the instance next goes idle or ends. A
+    /// commit that throws completes the batch as failed, and the instance terminates with it.
     /// </summary>
     internal sealed class WorkBatch : IWorkBatch
     {
@@ -316,13 +317,20 @@ namespace System.Workflow.Runtime
 
         internal void Commit()
         {
-            foreach (KeyValuePair<IPendingWork, ArrayList> pending in _pending)
+            bool succeeded = false;
+            try
             {
-                if (pending.Key.MustCommit(pending.Value))
-                    pending.Key.Commit(null, pending.Value);
-                pending.Key.Complete(true, pending.Value);
+                foreach (KeyValuePair<IPendingWork, ArrayList> pending in _pending)
+                    if (pending.Key.MustCommit(pending.Value))
+                        pending.Key.Commit(null, pending.Value);
+                succeeded = true;
             }
-            _pending.Clear();
+            finally
+            {
+                foreach (KeyValuePair<IPendingWork, ArrayList> pending in _pending)
+                    pending.Key.Complete(succeeded, pending.Value);
+                _pending.Clear();
+            }
         }
     }
 

@@ -107,16 +107,17 @@ namespace ExpenseSample.Tests
         }
 
         [Fact]
-        public void FailingStepReportsTheErrorAndCommitsItsRollbackRequest()
+        public void FailingStepReportsTheErrorAndItsRollbackRequestTerminatesTheWorkflow()
         {
             Database db = DatabaseFactory.CreateDatabase("ExpenseSample");
             db.ExecuteNonQuery(db.GetSqlStringCommand("DROP TABLE ExpenseLogs"));
             StringWriter console = new StringWriter();
             TextWriter original = Console.Out;
             Console.SetOut(console);
+            InvalidOperationException terminated;
             try
             {
-                runtime.Run(typeof(SubmitExpenseActivity), new Dictionary<string, object> { { "Expense", ExpenseComponentTests.NewClaim(10, ExpenseCategory.Meals) } });
+                terminated = Assert.Throws<InvalidOperationException>(() => runtime.Run(typeof(SubmitExpenseActivity), new Dictionary<string, object> { { "Expense", ExpenseComponentTests.NewClaim(10, ExpenseCategory.Meals) } }));
             }
             finally
             {
@@ -124,6 +125,7 @@ namespace ExpenseSample.Tests
             }
 
             Assert.Contains("ExpenseLogs", runtime.LocalService.ExecutionResult.Exception.Message);
+            Assert.Equal("Submit operation has requested for persistence store to rollback.", terminated.InnerException.Message);
             Assert.Contains("Submit operation has requested for persistence store to rollback.", console.ToString());
         }
     }

@@ -38,8 +38,10 @@ namespace ExpenseSample.Tests
                 FaultException refusal = Assert.ThrowsAny<FaultException>(() => client.CancelExpense(expense));
                 Assert.Contains(expense.ExpenseID.ToString(), refusal.Message);
 
-                // A stored claim can't be submitted again.
+                // A stored claim can't be submitted again; the refused submission's workflow ends
+                // and leaves the claim as it was.
                 Assert.ThrowsAny<FaultException>(() => client.SubmitExpense(expense));
+                Assert.ThrowsAny<FaultException>(() => client.CancelExpense(expense));
                 Assert.Equal(ExpenseStatus.Disbursed, client.GetExpense(expense.ExpenseID).Status);
                 Assert.Equal(4, client.GetExpenseLogs(expense.ExpenseID).Count);
 
