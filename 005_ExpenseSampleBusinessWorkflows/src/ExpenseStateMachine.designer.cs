@@ -89,6 +89,7 @@ namespace ExpenseSample.Business.Workflows
             this.CancelAtDisburseToComplete = new System.Workflow.Activities.SetStateActivity();
             this.CancelExpenseAtDisburse = new ExpenseSample.Business.Workflows.Activities.CancelExpenseActivity();
             this.ExpenseAtDisburseCancelled = new System.Workflow.Activities.HandleExternalEventActivity();
+            this.DisburseExpiredToComplete = new System.Workflow.Activities.SetStateActivity();
             this.ExpireUndisbursedExpense = new ExpenseSample.Business.Workflows.Activities.ExpireExpenseActivity();
             this.DisburseDuration = new System.Workflow.Activities.DelayActivity();
             this.DisburseToComplete = new System.Workflow.Activities.SetStateActivity();
@@ -333,6 +334,11 @@ namespace ExpenseSample.Business.Workflows
             workflowparameterbinding33.SetBinding(System.Workflow.ComponentModel.WorkflowParameterBinding.ValueProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind2)));
             this.ExpenseAtDisburseCancelled.ParameterBindings.Add(workflowparameterbinding33);
             // 
+            // DisburseExpiredToComplete
+            // 
+            this.DisburseExpiredToComplete.Name = "DisburseExpiredToComplete";
+            this.DisburseExpiredToComplete.TargetStateName = "Completed";
+            // 
             // ExpireUndisbursedExpense
             // 
             activitybind25.Name = "ExpenseStateMachine";
@@ -523,6 +529,7 @@ namespace ExpenseSample.Business.Workflows
             // 
             this.DisburseTimeoutEvent.Activities.Add(this.DisburseDuration);
             this.DisburseTimeoutEvent.Activities.Add(this.ExpireUndisbursedExpense);
+            this.DisburseTimeoutEvent.Activities.Add(this.DisburseExpiredToComplete);
             this.DisburseTimeoutEvent.Name = "DisburseTimeoutEvent";
             // 
             // ExpenseDisbursedEvent
@@ -712,6 +719,8 @@ namespace ExpenseSample.Business.Workflows
         private System.Workflow.Activities.SetStateActivity CancelledAtReviewToComplete;
         
         private System.Workflow.Activities.SetStateActivity ApprovalExpiredToComplete;
+        
+        private System.Workflow.Activities.SetStateActivity DisburseExpiredToComplete;
         
         private System.Workflow.Activities.IfElseBranchActivity NonEscalatedMedical;
         

@@ -134,6 +134,8 @@ namespace ExpenseSample.Tests
         {
             Expense sequential = Submit(typeof(ExpenseSequential), 500, ExpenseCategory.Travel);
             Expense stateMachine = Submit(typeof(ExpenseStateMachine), 500, ExpenseCategory.Travel);
+            Expense undisbursed = Submit(typeof(ExpenseStateMachine), 500, ExpenseCategory.Travel);
+            Step(() => Local.RaiseExpenseReviewedEvent(undisbursed, ExpenseComponentTests.NewReview("Manager", true)));
 
             // The state machine waits 30 seconds a state, the sequential workflow 45 seconds a pass.
             System.Threading.Thread.Sleep(TimeSpan.FromSeconds(50));
@@ -150,6 +152,10 @@ namespace ExpenseSample.Tests
                 Assert.Null(new ExpenseDataAccess().SelectByID(expense.ExpenseID).AssignedTo);
                 Assert.Equal(new[] { "Submitted", "Escalated", "Expired" }, ExpenseComponentTests.LogOf(expense.ExpenseID));
             }
+
+            // An approved claim left undisbursed is expired, and its workflow ends.
+            AssertEnded(undisbursed);
+            Assert.Equal(new[] { "Submitted", "Approved", "Expired" }, ExpenseComponentTests.LogOf(undisbursed.ExpenseID));
         }
     }
 }
