@@ -18,10 +18,10 @@ namespace ExpenseSample.Business.Workflows.Activities
         public CustomActivityDesignerTheme(WorkflowTheme theme)
             : base(theme)
         {
-            this.BackColorStart = Color.FromArgb(255, 255, 255, 255);
-            this.BackColorEnd = Color.FromArgb(255, 255, 255, 255);
-            this.ForeColor = Color.FromArgb(255, 0, 0, 0);
-            this.BorderColor = Color.FromArgb(255, 0, 0, 0);
+            this.BackColorStart = Color.White;
+            this.BackColorEnd = Color.White;
+            this.ForeColor = Color.Black;
+            this.BorderColor = Color.Black;
         }
     }
 
