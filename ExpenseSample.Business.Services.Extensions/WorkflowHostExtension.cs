@@ -45,7 +45,7 @@ namespace ExpenseSample.Business.Services.Extensions
         }
 
         /// <summary>
-        /// Reruires from <see cref="IExtension"/> Interface.
+        /// Required from <see cref="IExtension"/> Interface.
         /// Attach <see cref="WorkflowHostExtension"/> to <see cref="ServiceHostBase"/>
         /// </summary>
         /// <param name="owner"></param>
@@ -83,7 +83,7 @@ namespace ExpenseSample.Business.Services.Extensions
         }
 
         /// <summary>
-        /// Required from IExtension intarface | Detach 'WorkowHostExtension' from 'ServiceHostBase'
+        /// Required from IExtension interface | Detach 'WorkflowHostExtension' from 'ServiceHostBase'
         /// </summary>
         /// <param name="owner"></param>
         public void Detach(ServiceHostBase owner)

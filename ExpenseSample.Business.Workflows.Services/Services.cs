@@ -106,25 +106,25 @@ namespace ExpenseSample.Business.Workflows.Services
         /// </summary>
         public ProcessExecutedArgs ExecutionResult
         {
-            // Reads and writes share the _obj lock, so the host thread always sees a whole
+            // Reads and writes share the _lock object, so the host thread always sees a whole
             // ProcessExecutedArgs written by a workflow thread.
             get
             {
-                lock (_obj)
+                lock (_lock)
                 {
                     return _result;
                 }
             }
             private set
             {
-                lock (_obj)
+                lock (_lock)
                 {
                     _result = value;
                 }
             }
         }
 
-        private object _obj = null;
+        private object _lock = null;
         private AutoResetEvent _waitHandle = null;
         public AutoResetEvent WaitHandle
         {
@@ -138,7 +138,7 @@ namespace ExpenseSample.Business.Workflows.Services
         /// </summary>
         public ExpenseLocalService()
         {
-            _obj = new object();
+            _lock = new object();
             _waitHandle = new AutoResetEvent(false);
         }
 
