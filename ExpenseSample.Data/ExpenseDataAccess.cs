@@ -285,17 +285,12 @@ namespace ExpenseSample.Data
             // connection.
             using (IDataReader dr = db.ExecuteReader(cmd))
             {
-                Expense exp;
-
                 // While reading the datasource
                 while (dr.Read())
                 {
                     // Each row is mapped by column name, so column order in SELECT * does not
                     // matter.
-                    exp =  LoadExpense(dr);
-
-                    // Append it to our list
-                    list.Add(exp);
+                    list.Add(LoadExpense(dr));
                 }
             }
 
